@@ -72,7 +72,8 @@ public static class Scenes
 		car.AddComponent<Collider>();
 		GameObject[] destinations = new[] { new Vector3(0, 0, 15), new Vector3(8, 0, 32) }.Select((offset, i) =>
 		{
-			GameObject spot = new GameObject("Destination" + (i + 1)) { tag = "Destination" };
+			GameObject spot = Object("Destination" + (i + 1));
+			spot.tag = "Destination";
 			spot.transform.position = StartingPosition + offset;
 			Collider trigger = spot.AddComponent<Collider>();
 			trigger.isTrigger = true;

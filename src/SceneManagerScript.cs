@@ -246,9 +246,6 @@ public class SceneManagerScript : MonoBehaviour
 				StartCoroutine(coroutine);
 				coroutineCalled = true;
 
-				// destination still points at the last element, so this hides the final spot.
-				destination.SetActive(false);
-
 				StartCoroutine(GameOverAnimation());
 			}
 		}
