@@ -99,10 +99,10 @@ public static class Scenes
 		arrow.AddComponent<PointAtScript>().lookAt = destinations[0];
 		new GameObject("ADS") { tag = "ADS" }.AddComponent<AdManagerScript>();
 
-		Object("steeringButton").transform.position = new Vector3(1700, 250, 0);
-		Object("steeringButton").AddComponent<SteeringWheel>();
-		Object("controlLeft").transform.position = new Vector3(250, 250, 0);
-		Object("controlLeft").AddComponent<SteeringWheel>();
+		canvas.steeringButton.transform.position = new Vector3(1700, 250, 0);
+		canvas.steeringButton.AddComponent<SteeringWheel>();
+		canvas.controlLeft.transform.position = new Vector3(250, 250, 0);
+		canvas.controlLeft.AddComponent<SteeringWheel>();
 	}
 
 	static T Behaviour<T>(string name = null) where T : MonoBehaviour, new()
@@ -124,6 +124,12 @@ public static class Scenes
 	static T Part<T>(string name) where T : Component, new() =>
 		Object(name).GetComponent<T>() ?? Object(name).AddComponent<T>();
 
+	static Button ButtonWithImage(string name)
+	{
+		Part<Image>(name);
+		return Part<Button>(name);
+	}
+
 	static void Fill(MonoBehaviour behaviour)
 	{
 		Type type = behaviour.GetType();
@@ -135,7 +141,7 @@ public static class Scenes
 			object value =
 				t == typeof(GameObject) ? Object(name) :
 				t == typeof(Image) ? Part<Image>(name) :
-				t == typeof(Button) && Part<Image>(name) != null ? Part<Button>(name) :
+				t == typeof(Button) ? ButtonWithImage(name) :
 				t == typeof(Text) ? Part<Text>(name) :
 				t == typeof(AudioSource) ? Part<AudioSource>(name) :
 				t == typeof(AudioClip) ? new AudioClip(name) :
