@@ -62,7 +62,7 @@ public static class Program
 			MethodInfo m = b.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes);
 			if (m == null) continue;
 			try { m.Invoke(b, null); }
-			catch (TargetInvocationException e) { Console.WriteLine($"Error: {e.InnerException.GetType().Name}: {e.InnerException.Message} (in {b.GetType().Name}.{method})"); }
+			catch (TargetInvocationException e) { Engine.Error(e.InnerException, $"{b.GetType().Name}.{method}"); }
 			return;
 		}
 		Console.WriteLine($"Nothing on screen answers {method}");
