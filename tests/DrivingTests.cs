@@ -18,6 +18,12 @@ public class DrivingTests : Play
 		Engine.RunFrames(2);
 	}
 
+	static void ReachBothSpots()
+	{
+		ParkAt(Spot(1));
+		ParkAt(Spot(2));
+	}
+
 	static string Countdown => Find("countdown").GetComponent<Text>().text;
 
 	[Fact]
@@ -134,8 +140,7 @@ public class DrivingTests : Play
 	{
 		Open("parking_lot_level02");
 		Run($"wait {waited}");
-		ParkAt(Spot(1));
-		ParkAt(Spot(2));
+		ReachBothSpots();
 		Run("wait 5");
 		Assert.Equal(stars, PlayerPrefs.GetInt("Star"));
 		Assert.Equal(new[] { true, stars >= 2, stars == 3 }, new[] { Shown("star01"), Shown("star02"), Shown("star03") });
@@ -145,8 +150,7 @@ public class DrivingTests : Play
 	public void LeavingTheLastSpotWithinTwoSecondsCancelsTheResult()
 	{
 		Open("parking_lot_level02");
-		ParkAt(Spot(1));
-		ParkAt(Spot(2));
+		ReachBothSpots();
 		Run("wait 1.5");
 		Car.position = Scenes.StartingPosition;
 		Run("wait 3");
@@ -173,8 +177,7 @@ public class DrivingTests : Play
 	public void LevelTwentyPassesWithoutUnlockingFurther()
 	{
 		Open("parking_lot_level20");
-		ParkAt(Spot(1));
-		ParkAt(Spot(2));
+		ReachBothSpots();
 		Run("wait 2");
 		Assert.True(Shown("levelPassed"));
 		Assert.Equal(1, PlayerPrefs.GetInt("level20Star"));
