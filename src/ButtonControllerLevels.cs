@@ -1556,10 +1556,9 @@ public void playLevelTwo()
     // Set just before the scene is unloaded. It is an instance field, not saved, so it does not
     // last past this scene.
     unlockLevel02 = true;
-    }
-    // This is outside the if, so the music stop runs on every tap, the same as in the other play
-    // methods.
+    // Inside the if, so a locked level's button leaves the menu music playing.
     audioBackground.StopBack();
+    }
 }
 
 //load levelthree..
@@ -1570,8 +1569,8 @@ public void playLevelThree()
   SceneManager.LoadScene("parking_lot_level03");
   Time.timeScale = 1;
   unlockLevel03 = true;
+  audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 
 //load levelfour..
@@ -1582,8 +1581,8 @@ public void playLevelfour()
   SceneManager.LoadScene("parking_lot_level04");
     Time.timeScale = 1;
     unlockLevel04 = true;
-    }
     audioBackground.StopBack();
+    }
 }
 
 //load levelfive..
@@ -1594,8 +1593,8 @@ public void playLevelFive()
       SceneManager.LoadScene("parking_lot_level05");
       Time.timeScale = 1;
       unlockLevel05 =true;
+      audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //load levelsix..
 public void playLevelSix()
@@ -1605,8 +1604,8 @@ public void playLevelSix()
        SceneManager.LoadScene("parking_lot_level06");
        Time.timeScale = 1;
        unlockLevel06 = true;
+       audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //load levelSeven..
 public void playLevelSeven()
@@ -1616,8 +1615,8 @@ public void playLevelSeven()
         SceneManager.LoadScene("parking_lot_level07");
        Time.timeScale = 1; 
        unlockLevel07 = true;
+       audioBackground.StopBack();
      }  
-     audioBackground.StopBack();
 }
 //load levelEight..
 public void playLevelEight()
@@ -1627,8 +1626,8 @@ public void playLevelEight()
       SceneManager.LoadScene("parking_lot_level08");
     Time.timeScale = 1;
     unlockLevel08 = true; 
-    }
     audioBackground.StopBack();
+    }
 }
 //load levelNine..
 public void playLevelNine()
@@ -1638,8 +1637,8 @@ public void playLevelNine()
         SceneManager.LoadScene("parking_lot_level09");
     Time.timeScale = 1;
     unlockLevel09 = true;
-    }
     audioBackground.StopBack();
+    }
 }
 
 //load levelTen..
@@ -1651,8 +1650,8 @@ public void playLevelTen()
         SceneManager.LoadScene("parking_lot_level10");
     Time.timeScale = 1;
     unlockLevel10 = true;
-    }
     audioBackground.StopBack();
+    }
 }
 
 //load levelEleven..
@@ -1663,8 +1662,8 @@ public void playLevelEleven()
         SceneManager.LoadScene("parking_lot_level11");
         Time.timeScale = 1;
         unlockLevel11 = true;
+        audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //load levelTwelve..
 public void playLevelTwelve()
@@ -1674,8 +1673,8 @@ public void playLevelTwelve()
         SceneManager.LoadScene("parking_lot_level12");
         Time.timeScale = 1;
         unlockLevel12 = true;
+        audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //load levelThirteen..
 public void playLevelThirteen()
@@ -1685,8 +1684,8 @@ public void playLevelThirteen()
         SceneManager.LoadScene("parking_lot_level13");
         Time.timeScale = 1;
         unlockLevel13 = true;
+        audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //play levelForteen..
 public void playLevelForteen()
@@ -1696,8 +1695,8 @@ public void playLevelForteen()
         SceneManager.LoadScene("parking_lot_level14");
         Time.timeScale = 1;
      unlockLevel14 = true;   
+     audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //play levelfifteen..
 public void playLevelFifteen()
@@ -1707,8 +1706,8 @@ public void playLevelFifteen()
         SceneManager.LoadScene("parking_lot_level15");
         Time.timeScale = 1;
         unlockLevel15 = true;
+        audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //play levelSixteen..
 public void playLevelSixteen()
@@ -1718,8 +1717,8 @@ public void playLevelSixteen()
         SceneManager.LoadScene("parking_lot_level16");
         Time.timeScale = 1;
         unlockLevel16 = true;
+        audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //play levelSeventeen..
 public void playLevelSeventeen()
@@ -1729,8 +1728,8 @@ public void playLevelSeventeen()
  SceneManager.LoadScene("parking_lot_level17");
         Time.timeScale = 1;   
         unlockLevel17 = true; 
+        audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //play levelEighteen..
 public void playLevelEighteen()
@@ -1740,8 +1739,8 @@ public void playLevelEighteen()
         SceneManager.LoadScene("parking_lot_level18");
         Time.timeScale = 1;
         unlockLevel18 = true;
+        audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //play levelNineteen..
 public void playLevelNineteen()
@@ -1751,8 +1750,8 @@ public void playLevelNineteen()
         SceneManager.LoadScene("parking_lot_level19");
         Time.timeScale = 1;
         unlockLevel19 = true;
+        audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 //play levelTwenty..
 public void playLevelTwenty()
@@ -1762,8 +1761,8 @@ public void playLevelTwenty()
         SceneManager.LoadScene("parking_lot_level20");
         Time.timeScale = 1;
         unlockLevel20 = true;
+        audioBackground.StopBack();
     }
-    audioBackground.StopBack();
 }
 
 /*

@@ -316,7 +316,7 @@ public class CanvasManagerScript : MonoBehaviour {
                             brakeTutorialLive.SetActive(true);
                         }
                     }
-                    else if (accTutorial == 0 && delayAccOff == 75)
+                    else if (accTutorial == 0 && delayAccOn > 0 && delayAccOff == 75)
                     {
                         //Disables the brake tutorial image.
                         brakeTutorialLive.SetActive(false);
@@ -410,9 +410,13 @@ public class CanvasManagerScript : MonoBehaviour {
                             brakeTutorialLiveLeft.SetActive(true);
                         }
                     }
-                    else if (accTutorial == 0 && delayAccOff == 75)
+                    else if (accTutorial == 0 && delayAccOn > 0 && delayAccOff == 75)
                     {
                         brakeTutorialLiveLeft.SetActive(false);
+                        if (OnTutorialReleaseReverse != null)
+                        {
+                            OnTutorialReleaseReverse();
+                        }
                     }
                     if (steeringTutorial == 1)
                     {
@@ -484,7 +488,9 @@ public class CanvasManagerScript : MonoBehaviour {
         {
             OnEndOfTutorial();
         }
-        // Starts the countdown that was held back in Start while the tutorial was running.
+        // Stops ArrowTimer if it is running, as it would start a second countdown, then starts the
+        // countdown that was held back in Start while the tutorial was running.
+        StopAllCoroutines();
         StartCoroutine(LoseTime());
     }
 
@@ -565,8 +571,9 @@ public class CanvasManagerScript : MonoBehaviour {
         {
             audioBackground.PlayBack();
         }
-        // Get gameover time until consideration of stars.
+        // Get gameover time until consideration of stars, and stop the countdown there.
         gameOverTime = (int)timeInSec;
+        StopAllCoroutines();
 
         // activate the gameOver panel.
         GameOver.SetActive(true);

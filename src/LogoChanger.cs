@@ -37,10 +37,9 @@ public class LogoChanger : MonoBehaviour {
                 imgFade.color = Color.Lerp(imgFade.color, Color.black, fadeSpeed * Time.deltaTime);
                 if (imgFade.color.a >= 0.99f)
                 {
-                    // startLoading is never set to true, so SceneChange can be started again on
-                    // each frame until the new scene loads.
                     if (startLoading == false)
                     {
+                        startLoading = true;
                         StartCoroutine(SceneChange());
 
                     }

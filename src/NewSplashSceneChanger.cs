@@ -43,10 +43,9 @@ public class NewSplashSceneChanger : MonoBehaviour
                 imgFade.color = Color.Lerp(imgFade.color, Color.black, fadeSpeed * Time.deltaTime);
                 if (imgFade.color.a >= 0.99f)
                 {
-                    // startLoading is never set to true, so a new load can start on each frame
-                    // until the scene changes.
                     if (startLoading == false)
                     {
+                        startLoading = true;
                         StartCoroutine(ChangeScene());
 
                     }

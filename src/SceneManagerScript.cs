@@ -281,7 +281,8 @@ public class SceneManagerScript : MonoBehaviour
 
 	public GameObject getDestination()
 	{
-		return destination;
+		// Null once every destination is reached, so the pointer hides itself.
+		return destinationNumber < destinations.Length ? destination : null;
 	}
 
 
@@ -293,6 +294,11 @@ public class SceneManagerScript : MonoBehaviour
 	{
 		if(LevelTime <= 0)
 		{
+			// Time ran out while the result was pending, so the pending check must not end the level again.
+			if(coroutineCalled == true)
+			{
+				StopCoroutine(coroutine);
+			}
 			levelFailed.SetActive(true);
 			levelPassed.SetActive(false);	
 		}	

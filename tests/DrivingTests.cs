@@ -136,12 +136,14 @@ public class DrivingTests : Play
 	[InlineData(10, 3)]
 	[InlineData(30, 2)]
 	[InlineData(45, 1)]
+	[InlineData(56, 1)]
 	public void StarsFollowTheTimeLeft(int waited, int stars)
 	{
 		Open("parking_lot_level02");
 		Run($"wait {waited}");
 		ReachBothSpots();
 		Run("wait 5");
+		Assert.True(Shown("levelPassed"));
 		Assert.Equal(stars, PlayerPrefs.GetInt("Star"));
 		Assert.Equal(new[] { true, stars >= 2, stars == 3 }, new[] { Shown("star01"), Shown("star02"), Shown("star03") });
 	}

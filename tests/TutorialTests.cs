@@ -91,7 +91,26 @@ public class TutorialTests : Play
 	}
 
 	[Fact]
-	public void LeftLayoutShowsTheLeftImagesAndKeepsTheReverse()
+	public void SkipWhileTheArrowStepWaitsStartsOneCountdown()
+	{
+		FirstPlay();
+		Run("wait 1", "tap AccClicked", "wait 3", "tap RevClicked", "wait 2", "steer 30", "release", "wait 5", "tap SkipTutorial", "wait 20");
+		Assert.Equal("40", Countdown);
+		Assert.False(Shown("arrowTutorialLive") || Shown("timerTutorialLive") || Shown("imageFade"));
+	}
+
+	[Fact]
+	public void ReverseHeldBeforeTheBrakeStepIsNotReleased()
+	{
+		FirstPlay();
+		Run("tap RevClicked", "wait 2.5");
+		float z = Car.position.z;
+		Run("wait 1");
+		Assert.True(Car.position.z < z - 5);
+	}
+
+	[Fact]
+	public void LeftLayoutShowsTheLeftImagesAndReleasesTheReverse()
 	{
 		PlayerPrefs.SetInt("selection", 1);
 		FirstPlay();
@@ -108,6 +127,6 @@ public class TutorialTests : Play
 		Assert.False(Shown("steeringTutorialLiveLeft"));
 		float z = Car.position.z;
 		Run("wait 1");
-		Assert.True(Car.position.z < z - 1);
+		Assert.Equal(z, Car.position.z);
 	}
 }

@@ -120,6 +120,8 @@ namespace UnityEngine
 		}
 
 		public void StopCoroutine(IEnumerator routine) => Engine.StopRoutine(routine);
+
+		public void StopAllCoroutines() => Engine.StopRoutines(this);
 	}
 
 	/// <summary>What StartCoroutine hands back.</summary>
