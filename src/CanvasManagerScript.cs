@@ -31,7 +31,7 @@ public class CanvasManagerScript : MonoBehaviour {
     public Text countdown;
 
     //Check durations of time
-    private float levlTime;
+    private float levelTime;
 
     //Scene manager script
     private SceneManagerScript sceneManager;
@@ -168,9 +168,9 @@ public class CanvasManagerScript : MonoBehaviour {
         sceneManager = GameObject.Find("SceneManager").GetComponent<SceneManagerScript>();
 
         // set the start time for the level
-        levlTime = sceneManager.LevelTime;   // the level's time
+        levelTime = sceneManager.LevelTime;   // the level's time
         // LevelTime is taken as minutes, so a LevelTime of 1.5 gives 90 seconds on the countdown.
-        timeInSec = levlTime * 60;
+        timeInSec = levelTime * 60;
         // The full starting time is kept so the star thresholds can be measured against it after
         // timeInSec has counted down.
         totalTime = (int)timeInSec;
@@ -603,7 +603,7 @@ public class CanvasManagerScript : MonoBehaviour {
                    SceneManager.GetActiveScene().name == "parking_lot_level20"
                        )
                     {
-                        StartCoroutine(animateLevel01());
+                        StartCoroutine(animateStars());
 
                     }
                 //When one level ends successfully, it will set the 1 to that level for the level select's button.
@@ -753,7 +753,7 @@ public class CanvasManagerScript : MonoBehaviour {
         
 
     //Star animation for the parking level.
-    IEnumerator animateLevel01()
+    IEnumerator animateStars()
     {
         // Time is resumed here in case the game was paused, because WaitForSeconds would never
         // finish with timeScale at 0.

@@ -29,7 +29,7 @@ public class SceneManagerScript : MonoBehaviour
 	public GameObject Star02;
 	public GameObject Star03;
 	
-	AdManagerScript ADSS;
+	AdManagerScript adManager;
 
 	public GameObject animationImage;
 
@@ -104,7 +104,7 @@ public class SceneManagerScript : MonoBehaviour
 
 		// Needs an active object tagged "ADS" with an AdManagerScript. Otherwise FindWithTag
 		// returns null and this line throws.
-		ADSS = GameObject.FindWithTag("ADS").GetComponent<AdManagerScript>();
+		adManager = GameObject.FindWithTag("ADS").GetComponent<AdManagerScript>();
 
 		// A value of 1 means the unlock animation for that level was already queued on an earlier
 		// pass. These flags are only read here, not when they are written.
@@ -589,7 +589,7 @@ public class SceneManagerScript : MonoBehaviour
 	{
 		Time.timeScale = 1;
 		yield return new WaitForSeconds(4f);
-		ADSS.ShowInterstitial();
+		adManager.ShowInterstitial();
 		yield return new WaitForSeconds(1f);
 		Time.timeScale = 0;
 	}
