@@ -442,7 +442,7 @@ public class CanvasManagerScript : MonoBehaviour {
         }
 
         //If the tutorial is completed in the first level, the fade image is to be faded.
-        if (SceneManager.GetActiveScene().name == "parking_lot_level01" && stopFade == true && intShowTutorial == 1 && stopFade == true)
+        if (SceneManager.GetActiveScene().name == "parking_lot_level01" && stopFade == true && intShowTutorial == 1)
         {
             //Image will be fading into complete black until the image isnt there anymore which is on .99
             fadeImage.color = Color.Lerp(fadeImage.color, Color.black, fadeSpeed * Time.deltaTime);
@@ -719,11 +719,7 @@ public class CanvasManagerScript : MonoBehaviour {
             if (timeInSec > 0)
             {   //lose time and if it reaches 0 the remaining game is over.
                 timeInSec--;
-                int min = (int)(timeInSec / 60);
-                // min and sec are worked out here but are not used; the text shows the raw number
-                // of seconds.
-                float sec = timeInSec % 60;
-
+                // The text shows the raw number of seconds.
                 countdown.text = timeInSec.ToString();
                 StartCoroutine(LoseTime());
 

@@ -152,7 +152,7 @@ namespace UnityStandardAssets.Vehicles.Car
 
             else
             {
-                t += (Time.deltaTime);
+                t += Time.deltaTime;
                 // t builds up while no input is held, so the lerp pulls accvalue to 0 quickly.
                 // Once t is 1 or more, accvalue is exactly 0.
                 accvalue = Mathf.Lerp(accvalue, 0, t);
@@ -162,11 +162,9 @@ namespace UnityStandardAssets.Vehicles.Car
                 }
 
             }
-            float h = SteeringWheel.steeringValue;
-
             // accvalue is passed as both the accelerate and the footbrake argument, so a negative
             // value makes the car reverse.
-            m_Car.Move(h, accvalue, accvalue, brakeValue);
+            m_Car.Move(SteeringWheel.steeringValue, accvalue, accvalue, brakeValue);
     }
    }
 
