@@ -320,7 +320,7 @@ public class CanvasManagerScript : MonoBehaviour {
                     {
                         //Disables the brake tutorial image.
                         brakeTutorialLive.SetActive(false);
-                        //LIST 7: accTutorialLive is triggered. This invokes the delegate OnTutorialReleaseReverse which releases the reverse in the car user control.
+                        //accTutorialLive is triggered. This invokes the delegate OnTutorialReleaseReverse which releases the reverse in the car user control.
                         if (OnTutorialReleaseReverse != null)
                         {
                             OnTutorialReleaseReverse();
@@ -452,7 +452,7 @@ public class CanvasManagerScript : MonoBehaviour {
                 imageFade.SetActive(false);
                 // Cleared so the event below is raised only once, on the frame the fade finishes.
                 stopFade = false;
-                //LIST 8: invoke the delegate in the SkillScorer.cs class 
+                //Invoke the delegate, which SceneManagerScript uses to put the car at its starting position.
                 if (OnEndOfTutorial != null)
                 {
                     OnEndOfTutorial();
@@ -483,7 +483,7 @@ public class CanvasManagerScript : MonoBehaviour {
         steeringTutorialLiveLeft.SetActive(false);
         //Disable the skip Tutorial since if the tutorial is skipped, it cannot be enabled.
         skipTutorial.SetActive(false);
-        //If the skip tutorial is successful, then it invokes the end of the tutorial in the SkillScorer.cs whereby it stops grading for the user.
+        //If the skip tutorial is successful, then it invokes the end of the tutorial, whereby SceneManagerScript puts the car at its starting position.
         if (OnEndOfTutorial != null)
         {
             OnEndOfTutorial();
