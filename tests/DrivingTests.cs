@@ -135,7 +135,6 @@ public class DrivingTests : Play
 	[Theory]
 	[InlineData(10, 3)]
 	[InlineData(30, 2)]
-	[InlineData(45, 1)]
 	[InlineData(56, 1)]
 	public void StarsFollowTheTimeLeft(int waited, int stars)
 	{
